@@ -1,0 +1,5 @@
+public enum Sounds {
+  Click,
+  Win,
+  Lose
+}
