@@ -35,25 +35,25 @@ public class ManagerSound : MonoBehaviour {
 
   /////////////////// SOUND ////////////////
   public void PlaySound(Sounds sid) {
-    int sds = (int)sid;
+    int id = (int)sid;
     // Sounds values index this object's AudioSource components in order; values past the end do
     // nothing.
-    if( sds < soundList.Length) {
-      soundList[sds].Play();
+    if( id < soundList.Length) {
+      soundList[id].Play();
     }
   }
 
   public void PauseSound(Sounds sid) {
-    int sds = (int)sid;
-    if( sds < soundList.Length) {
-      soundList[sds].Pause();
+    int id = (int)sid;
+    if( id < soundList.Length) {
+      soundList[id].Pause();
     }
   }
 
   public void ResumeSound(Sounds sid) {
-    int sds = (int)sid;
-    if( sds < soundList.Length) {
-      soundList[sds].UnPause();
+    int id = (int)sid;
+    if( id < soundList.Length) {
+      soundList[id].UnPause();
     }
   }
 
