@@ -70,12 +70,12 @@ public class ManagerSound : MonoBehaviour {
   }
 
   /// <summary>
-  /// Flips the stored flag on every call; _at alone picks the shown button and saved value.
+  /// Flips the stored flag on every call; on alone picks the shown button and saved value.
   /// </summary>
-  public void ButtonSoundClick(bool _at) {
+  public void ButtonSoundClick(bool on) {
     active = !active;
     this.SetMute(active);
-    if (_at) {
+    if (on) {
       btnSoundUnActive.SetActive(true);
       btnSoundActive.SetActive(false);
       PlayerPrefs.SetInt("SOUND_ACTIVE", 1);
